@@ -5,7 +5,6 @@ using Java.Interop;
 namespace Developer.SEmojis.Actions
 {
 	// Metadata.xml XPath class reference: path="/api/package[@name='developer/semojis/actions']/class[@name='EmojIconActions']"
-	[global::Android.Runtime.Register("developer/semojis/actions/EmojIconActions", DoNotGenerateAcw = true)]
 	public partial class EmojIconActions : global::Java.Lang.Object, global::Android.Views.View.IOnClickListener, global::Android.Widget.PopupWindow.IOnDismissListener, global::Developer.SEmojis.Helper.EmojiconsPopup.IOnSoftKeyboardOpenCloseListener
 	{
 	}
@@ -35,6 +34,42 @@ namespace Developer.SEmojis.Emoji
 	[global::Android.Runtime.Register("developer/semojis/emoji/Emojicon", DoNotGenerateAcw = true)]
 	public partial class Emojicon : global::Java.Lang.Object, global::System.IComparable
 	{
+		static readonly JniPeerMembers _members = new XAPeerMembers ("developer/semojis/emoji/Emojicon", typeof (Emojicon));
+
+		internal static IntPtr class_ref {
+			get { return _members.JniPeerType.PeerReference.Handle; }
+		}
+
+		public override global::Java.Interop.JniPeerMembers JniPeerMembers {
+			get { return _members; }
+		}
+
+		protected override IntPtr ThresholdClass {
+			get { return _members.JniPeerType.PeerReference.Handle; }
+		}
+
+		protected override global::System.Type ThresholdType {
+			get { return _members.ManagedPeerType; }
+		}
+
+		protected Emojicon (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer)
+		{
+		}
+
+		// Metadata.xml XPath method reference: path="/api/package[@name='developer/semojis/emoji']/class[@name='Emojicon']/method[@name='compareTo' and count(parameter)=1 and parameter[1][@type='java.lang.Object']]"
+		[global::Android.Runtime.Register("compareTo", "(Ljava/lang/Object;)I", "")]
+		public unsafe int CompareTo (object o)
+		{
+			const string __id = "compareTo.(Ljava/lang/Object;)I";
+			try {
+				var __args = stackalloc JniArgumentValue [1];
+				__args [0] = new JniArgumentValue ((o == null) ? IntPtr.Zero : ((global::Java.Lang.Object) o).Handle);
+				var __rm = _members.InstanceMethods.InvokeVirtualInt32Method (__id, this, __args);
+				return __rm;
+			} finally {
+				global::System.GC.KeepAlive (o);
+			}
+		}
 	}
 }
 
@@ -89,6 +124,9 @@ namespace Developer.SEmojis.Helper
 	[global::Android.Runtime.Register("developer/semojis/Helper/EmojiAdapter", DoNotGenerateAcw = true)]
 	public partial class EmojiAdapter : global::AndroidX.Fragment.App.FragmentStatePagerAdapter
 	{
+		protected EmojiAdapter (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer)
+		{
+		}
 	}
 }
 
@@ -248,6 +286,15 @@ namespace Developer.SEmojis.Helper
 
 namespace Developer.SEmojis.Helper
 {
+	// Metadata.xml XPath class reference: path="/api/package[@name='developer/semojis/Helper']/class[@name='BaseEmojiconGridView']"
+	[global::Android.Runtime.Register("developer/semojis/Helper/BaseEmojiconGridView", DoNotGenerateAcw = true)]
+	public partial class BaseEmojiconGridView : global::Java.Lang.Object
+	{
+	}
+}
+
+namespace Developer.SEmojis.Helper
+{
 	// Metadata.xml XPath class reference: path="/api/package[@name='developer/semojis/Helper']/class[@name='EmojiconGridView']"
 	[global::Android.Runtime.Register("developer/semojis/Helper/EmojiconGridView", DoNotGenerateAcw = true)]
 	public partial class EmojiconGridView : global::Developer.SEmojis.Helper.BaseEmojiconGridView
@@ -270,6 +317,9 @@ namespace Developer.SEmojis.Helper
 	[global::Android.Runtime.Register("developer/semojis/Helper/EmojiconMultiAutoCompleteTextView", DoNotGenerateAcw = true)]
 	public partial class EmojiconMultiAutoCompleteTextView : global::AndroidX.AppCompat.Widget.AppCompatMultiAutoCompleteTextView
 	{
+		protected EmojiconMultiAutoCompleteTextView (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer)
+		{
+		}
 	}
 }
 
@@ -306,6 +356,18 @@ namespace Developer.SEmojis.Helper
 	[global::Android.Runtime.Register("developer/semojis/Helper/EmojiconsPopup", DoNotGenerateAcw = true)]
 	public partial class EmojiconsPopup : global::Android.Widget.PopupWindow
 	{
+		// Metadata.xml XPath interface reference: path="/api/package[@name='developer/semojis/Helper']/interface[@name='EmojiconsPopup.OnSoftKeyboardOpenCloseListener']"
+		[global::Android.Runtime.Register("developer/semojis/Helper/EmojiconsPopup$OnSoftKeyboardOpenCloseListener", "", "")]
+		public partial interface IOnSoftKeyboardOpenCloseListener : global::Android.Runtime.IJavaObject, global::Java.Interop.IJavaPeerable
+		{
+			// Metadata.xml XPath method reference: path="/api/package[@name='developer/semojis/Helper']/interface[@name='EmojiconsPopup.OnSoftKeyboardOpenCloseListener']/method[@name='onKeyboardClose' and count(parameter)=0]"
+			[global::Android.Runtime.Register("onKeyboardClose", "()V", "")]
+			void OnKeyboardClose ();
+
+			// Metadata.xml XPath method reference: path="/api/package[@name='developer/semojis/Helper']/interface[@name='EmojiconsPopup.OnSoftKeyboardOpenCloseListener']/method[@name='onKeyboardOpen' and count(parameter)=1 and parameter[1][@type='int']]"
+			[global::Android.Runtime.Register("onKeyboardOpen", "(I)V", "")]
+			void OnKeyboardOpen (int keyBoardHeight);
+		}
 	}
 }
 
@@ -315,5 +377,8 @@ namespace Developer.SEmojis.Helper
 	[global::Android.Runtime.Register("developer/semojis/Helper/EmojiconTextView", DoNotGenerateAcw = true)]
 	public partial class EmojiconTextView : global::AndroidX.AppCompat.Widget.AppCompatTextView
 	{
+		protected EmojiconTextView (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer)
+		{
+		}
 	}
 }

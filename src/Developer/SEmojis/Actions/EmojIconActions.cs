@@ -12,7 +12,7 @@ namespace Developer.SEmojis.Actions
     /// The Java class already exists, so no Android callable wrapper is produced for this type.
     /// </summary>
     [Register ("developer/semojis/actions/EmojIconActions", DoNotGenerateAcw = true)]
-    public class EmojIconActions : Java.Lang.Object, View.IOnFocusChangeListener
+    public partial class EmojIconActions : Java.Lang.Object, View.IOnFocusChangeListener
     {
         /// <summary>
         /// One member table per type caches the Java class and the method ids keyed by their JNI
@@ -340,6 +340,96 @@ namespace Developer.SEmojis.Actions
             _members.InstanceMethods.InvokeVirtualVoidMethod (__id, this, __args);
             // Keeps the listener reachable until Java has received it.
             GC.KeepAlive (listener);
+        }
+
+        static Delegate cb_onClick_Landroid_view_View_;
+        static Delegate GetOnClick_Landroid_view_View_Handler ()
+        {
+            if (cb_onClick_Landroid_view_View_ == null)
+                cb_onClick_Landroid_view_View_ = JNINativeWrapper.CreateDelegate (new _JniMarshal_PPL_V (n_OnClick_Landroid_view_View_));
+            return cb_onClick_Landroid_view_View_;
+        }
+
+        static void n_OnClick_Landroid_view_View_ (IntPtr jnienv, IntPtr native__this, IntPtr native_view)
+        {
+            var __this = Java.Lang.Object.GetObject<EmojIconActions> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
+            var view = Java.Lang.Object.GetObject<View> (native_view, JniHandleOwnership.DoNotTransfer);
+            __this.OnClick (view);
+        }
+
+        [Register ("onClick", "(Landroid/view/View;)V", "GetOnClick_Landroid_view_View_Handler")]
+        public virtual unsafe void OnClick (View view)
+        {
+            const string __id = "onClick.(Landroid/view/View;)V";
+            JniArgumentValue* __args = stackalloc JniArgumentValue [1];
+            __args [0] = new JniArgumentValue ((view == null) ? IntPtr.Zero : view.Handle);
+            _members.InstanceMethods.InvokeVirtualVoidMethod (__id, this, __args);
+            GC.KeepAlive (view);
+        }
+
+        static Delegate cb_onDismiss;
+        static Delegate GetOnDismissHandler ()
+        {
+            if (cb_onDismiss == null)
+                cb_onDismiss = JNINativeWrapper.CreateDelegate (new _JniMarshal_PP_V (n_OnDismiss));
+            return cb_onDismiss;
+        }
+
+        static void n_OnDismiss (IntPtr jnienv, IntPtr native__this)
+        {
+            var __this = Java.Lang.Object.GetObject<EmojIconActions> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
+            __this.OnDismiss ();
+        }
+
+        [Register ("onDismiss", "()V", "GetOnDismissHandler")]
+        public virtual unsafe void OnDismiss ()
+        {
+            const string __id = "onDismiss.()V";
+            _members.InstanceMethods.InvokeVirtualVoidMethod (__id, this, null);
+        }
+
+        static Delegate cb_onKeyboardOpen_I;
+        static Delegate GetOnKeyboardOpen_IHandler ()
+        {
+            if (cb_onKeyboardOpen_I == null)
+                cb_onKeyboardOpen_I = JNINativeWrapper.CreateDelegate (new _JniMarshal_PPI_V (n_OnKeyboardOpen_I));
+            return cb_onKeyboardOpen_I;
+        }
+
+        static void n_OnKeyboardOpen_I (IntPtr jnienv, IntPtr native__this, int keyBoardHeight)
+        {
+            var __this = Java.Lang.Object.GetObject<EmojIconActions> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
+            __this.OnKeyboardOpen (keyBoardHeight);
+        }
+
+        [Register ("onKeyboardOpen", "(I)V", "GetOnKeyboardOpen_IHandler")]
+        public virtual unsafe void OnKeyboardOpen (int keyBoardHeight)
+        {
+            const string __id = "onKeyboardOpen.(I)V";
+            JniArgumentValue* __args = stackalloc JniArgumentValue [1];
+            __args [0] = new JniArgumentValue (keyBoardHeight);
+            _members.InstanceMethods.InvokeVirtualVoidMethod (__id, this, __args);
+        }
+
+        static Delegate cb_onKeyboardClose;
+        static Delegate GetOnKeyboardCloseHandler ()
+        {
+            if (cb_onKeyboardClose == null)
+                cb_onKeyboardClose = JNINativeWrapper.CreateDelegate (new _JniMarshal_PP_V (n_OnKeyboardClose));
+            return cb_onKeyboardClose;
+        }
+
+        static void n_OnKeyboardClose (IntPtr jnienv, IntPtr native__this)
+        {
+            var __this = Java.Lang.Object.GetObject<EmojIconActions> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
+            __this.OnKeyboardClose ();
+        }
+
+        [Register ("onKeyboardClose", "()V", "GetOnKeyboardCloseHandler")]
+        public virtual unsafe void OnKeyboardClose ()
+        {
+            const string __id = "onKeyboardClose.()V";
+            _members.InstanceMethods.InvokeVirtualVoidMethod (__id, this, null);
         }
 
         /// <summary>
