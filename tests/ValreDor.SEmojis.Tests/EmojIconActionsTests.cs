@@ -35,10 +35,8 @@ namespace ValreDor.SEmojis.Tests
 		[Fact]
 		public void TapsOnTheEmojiButtonToggleThePopupAndItsIcon ()
 		{
-			var actions = NewActions ();
+			var actions = ShownActions ();
 			var java = JavaSide (actions);
-			actions.SetIconsIds (KeyboardIcon, SmileyIcon);
-			actions.ShowEmojIcon ();
 			Assert.Same (JavaVM.Get (editText.Handle), java.emojiconEditText);
 
 			emojiButton.PerformClick ();
@@ -53,10 +51,8 @@ namespace ValreDor.SEmojis.Tests
 		[Fact]
 		public void CloseEmojIconClosesAnOpenPopupOnly ()
 		{
-			var actions = NewActions ();
+			var actions = ShownActions ();
 			var java = JavaSide (actions);
-			actions.SetIconsIds (KeyboardIcon, SmileyIcon);
-			actions.ShowEmojIcon ();
 			emojiButton.PerformClick ();
 
 			actions.CloseEmojIcon ();
@@ -87,9 +83,8 @@ namespace ValreDor.SEmojis.Tests
 		[Fact]
 		public void KeyboardListenerActionsRunAndClosingTakesThePopupDown ()
 		{
-			var actions = NewActions ();
+			var actions = ShownActions ();
 			var calls = new List<string> ();
-			actions.ShowEmojIcon ();
 			actions.SetKeyboardListener (() => calls.Add ("open"), () => calls.Add ("close"));
 
 			actions.OnKeyboardOpen (300);

@@ -35,5 +35,14 @@ namespace ValreDor.SEmojis.Tests
 		protected developer.semojis.actions.EmojIconActions JavaSide (EmojIconActions actions) => JavaSide<developer.semojis.actions.EmojIconActions> (actions);
 
 		protected EmojIconActions NewActions () => new EmojIconActions (context, rootView, editText, emojiButton);
+
+		/// <summary>Actions with their icons set and shown, so that the button toggles the popup.</summary>
+		protected EmojIconActions ShownActions ()
+		{
+			var actions = NewActions ();
+			actions.SetIconsIds (KeyboardIcon, SmileyIcon);
+			actions.ShowEmojIcon ();
+			return actions;
+		}
 	}
 }
