@@ -86,7 +86,7 @@ namespace Android.Runtime
 
 		public static IntPtr StartCreateInstance (string jniClassName, string signature)
 		{
-			return JavaVM.NewLocalRef (System.Runtime.CompilerServices.RuntimeHelpers.GetUninitializedObject (JavaVM.ClassFor (jniClassName)));
+			return JavaVM.Allocate (jniClassName);
 		}
 
 		public static void FinishCreateInstance (IntPtr handle, string signature)

@@ -4,7 +4,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Reflection;
-using System.Runtime.CompilerServices;
 using Android.Runtime;
 
 namespace Java.Interop
@@ -82,7 +81,7 @@ namespace Java.Interop
 		/// <summary>Allocates the Java object of the members' class (for a C# subclass, the class its Java peer extends), unconstructed.</summary>
 		public unsafe JniObjectReference StartCreateInstance (string constructorSignature, Type declaringType, JniArgumentValue* parameters)
 		{
-			return new JniObjectReference (JavaVM.NewLocalRef (RuntimeHelpers.GetUninitializedObject (JavaVM.ClassFor (members.JniPeerTypeName))));
+			return new JniObjectReference (JavaVM.Allocate (members.JniPeerTypeName));
 		}
 
 		public unsafe void FinishCreateInstance (string constructorSignature, IJavaPeerable self, JniArgumentValue* parameters)

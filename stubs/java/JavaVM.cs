@@ -5,6 +5,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Reflection;
+using System.Runtime.CompilerServices;
 using System.Runtime.ExceptionServices;
 using Android.Runtime;
 
@@ -63,6 +64,12 @@ namespace Java.Interop
 		{
 			return javaClass == typeof (object) ? "java/lang/Object" : javaClass == typeof (string) ? "java/lang/String"
 				: javaClass.FullName.Replace ('.', '/').Replace ('+', '$');
+		}
+
+		/// <summary>Allocates a Java-side object of the class, unconstructed, and returns a new reference to it.</summary>
+		internal static IntPtr Allocate (string jniName)
+		{
+			return NewLocalRef (RuntimeHelpers.GetUninitializedObject (ClassFor (jniName)));
 		}
 
 		/// <summary>Makes a Java-side object with its constructor, for the stand-in's own bindings.</summary>
