@@ -1,4 +1,4 @@
-// The example: plays an app's part (what an activity's onCreate would do) and uses each job of the
+// The example: plays an app's part (what an activity's onCreate would do) and uses each feature of the
 // library in turn, printing after each step what the Java side shows.
 using System;
 using Android.Content;
